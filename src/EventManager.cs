@@ -1,0 +1,33 @@
+using eAccuster.BO;
+using eAccuster.BO.Collection;
+using eAccuster.DB;
+namespace eAccuster.BLL
+{
+    /// <summary>
+    /// Pass-through for event records.
+    /// </summary>
+    public class EventManager
+    {
+        public static EventCollection GetAllEvents()
+        {
+            EventCollection col = EventDB.GetAllEvents();
+            return col;
+        }
+
+        /// <summary>
+        /// Isnew selects insert or update in EventDB, and the flag comes back unchanged.
+        /// </summary>
+        public static bool InsertOrUpdateEvent(Event _event,int Isnew)
+        {
+            bool flag = EventDB.InsertOrUpdateEvent(_event,Isnew);
+            return flag;
+        }
+        /// <summary>
+        /// Looks up one event by its key string.
+        /// </summary>
+        public static Event GetEventDetailsByPkey(string EventId)
+        {
+            return EventDB.GetEventDetailsByPkey(EventId);
+        }
+    }
+}
