@@ -1,0 +1,12 @@
+using eAccuster.BO;
+using eAccuster.BO.Collection;
+namespace eAccuster.DB
+{
+    public static class HSMaterDataDB
+    {
+        public static HSMaterDataCollection GetAllHealthMasterData()
+        {
+            return DBHelper.List<HSMaterDataCollection, HSMaterData>("select * from HSMaterData order by TestName", null);
+        }
+    }
+}
