@@ -4,9 +4,6 @@ namespace eAccuster.DB
 {
     public static class CityDB
     {
-        public static CityCollection GetAllCityByStateId(long StateId)
-        {
-            return DBHelper.List<CityCollection, City>("select * from City where StateId = @StateId order by CityName", new { StateId });
-        }
+        public static CityCollection GetAllCityByStateId(long StateId) => DBHelper.List<CityCollection, City>("select * from City where StateId = @StateId order by CityName", new { StateId });
     }
 }

@@ -4,9 +4,6 @@ namespace eAccuster.DB
 {
     public static class CountryDB
     {
-        public static CountryCollection GetAllCountry()
-        {
-            return DBHelper.List<CountryCollection, Country>("select * from Country order by CountryName", null);
-        }
+        public static CountryCollection GetAllCountry() => DBHelper.List<CountryCollection, Country>("select * from Country order by CountryName", null);
     }
 }

@@ -4,9 +4,6 @@ namespace eAccuster.DB
 {
     public static class DistrictDB
     {
-        public static DistrictCollection GetAllDistrictByState(long StateId)
-        {
-            return DBHelper.List<DistrictCollection, District>("select * from District where StateId = @StateId order by DistrictName", new { StateId });
-        }
+        public static DistrictCollection GetAllDistrictByState(long StateId) => DBHelper.List<DistrictCollection, District>("select * from District where StateId = @StateId order by DistrictName", new { StateId });
     }
 }

@@ -4,9 +4,6 @@ namespace eAccuster.DB
 {
     public static class HSMaterDataDB
     {
-        public static HSMaterDataCollection GetAllHealthMasterData()
-        {
-            return DBHelper.List<HSMaterDataCollection, HSMaterData>("select * from HSMaterData order by TestName", null);
-        }
+        public static HSMaterDataCollection GetAllHealthMasterData() => DBHelper.List<HSMaterDataCollection, HSMaterData>("select * from HSMaterData order by TestName", null);
     }
 }

@@ -4,9 +4,6 @@ namespace eAccuster.DB
 {
     public static class StateDB
     {
-        public static StateCollection GetAllStateByCountryId(int CountryId)
-        {
-            return DBHelper.List<StateCollection, State>("select * from State where CountryId = @CountryId order by StateName", new { CountryId });
-        }
+        public static StateCollection GetAllStateByCountryId(int CountryId) => DBHelper.List<StateCollection, State>("select * from State where CountryId = @CountryId order by StateName", new { CountryId });
     }
 }

@@ -4,9 +4,6 @@ namespace eAccuster.DB
 {
     public static class VillageDB
     {
-        public static VillageCollection GetAllVillageByDistrict(int DistrictId)
-        {
-            return DBHelper.List<VillageCollection, Village>("select * from Village where DistrictId = @DistrictId order by VillageName", new { DistrictId });
-        }
+        public static VillageCollection GetAllVillageByDistrict(int DistrictId) => DBHelper.List<VillageCollection, Village>("select * from Village where DistrictId = @DistrictId order by VillageName", new { DistrictId });
     }
 }

@@ -7,4 +7,7 @@ namespace eAccuster.BO.Collection
     public class CityCollection : List<City> { }
     public class VillageCollection : List<Village> { }
     public class HSMaterDataCollection : List<HSMaterData> { }
+    public class DeviceCollection : List<Device> { }
+    public class ReadEmailCollection : List<ReadEmail> { }
+    public class PaymentCollection : List<Payment> { }
 }
