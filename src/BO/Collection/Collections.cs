@@ -10,4 +10,12 @@ namespace eAccuster.BO.Collection
     public class DeviceCollection : List<Device> { }
     public class ReadEmailCollection : List<ReadEmail> { }
     public class PaymentCollection : List<Payment> { }
+    public class LabCollection : List<Lab> { }
+    public class LabRateCollection : List<LabRate> { }
+    public class RateCollection : List<Rate> { }
+    public class RelDeviceLabCollection : List<RelDeviceLab> { }
+    public class RelUserLabCollection : List<RelUserLab> { }
+    public class EventCollection : List<Event> { }
+    public class EventUserCollection : List<RelEventUser> { }
+    public class RelUserEventCollection : List<RelUserEvent> { }
 }
