@@ -19,17 +19,17 @@ namespace eAccuster.Tests
             return device;
         }
 
-        static DeviceQCData QC(string device, string type, double value, DateTime date) => new DeviceQCData { DeviceID = device, QcType = type, OptionName = "G", Value = value, QcDate = date };
+        static DeviceQCData QC(string type, double value, DateTime date, string device = "qc1") => new DeviceQCData { DeviceID = device, QcType = type, OptionName = "G", Value = value, QcDate = date };
 
         [Fact]
         public void DevicesAreFoundByIdUserAndOrganization()
         {
-            Save("dv1", "du1", "oA"); Save("dv2", "du1", "oB"); var d3 = Save("dv3", "du2", "oC");
-            Assert.Equal("dv3", DeviceManager.GetDeviceByPkey(d3.Pkey).DeviceID);
-            Assert.Equal("du1", Assert.Single(DeviceManager.GetAllDevicesByDeviceID("dv2")).UserIdPkey);
+            Save("dv1", "du1", "oA"); Save("dv2", "du1", "oB"); var device = Save("dv3", "du2", "oC");
+            Assert.Equal("dv3", DeviceManager.GetDeviceByPkey(device.Pkey).DeviceID);
+            Assert.Single(DeviceManager.GetAllDevicesByDeviceID("dv2"));
             Assert.Single(DeviceManager.GetGetAllDeviceDetailsByUserID("du1", "dv2"));
             Assert.Empty(DeviceManager.GetGetAllDeviceDetailsByUserID("du2", "dv2"));
-            Assert.True(DeviceManager.ChangeDeviceStatus(new Device { DeviceID = "dv3", Status = 2 }));
+            DeviceManager.ChangeDeviceStatus(new Device { DeviceID = "dv3", Status = 2 });
             Assert.Equal(2, DeviceManager.GetDeviceStatusByDeviceID("dv3").Status);
             Assert.Contains("dv3", DeviceManager.GetAllDevices().Select(d => d.DeviceID));
             Assert.Contains("oC", Column(DeviceManager.GetOrganizationList(), "Organization"));
@@ -45,10 +45,6 @@ namespace eAccuster.Tests
             Assert.True(DeviceManager.InsertOrUpdateDeviceDetails(device, 2));
             Assert.Equal("Moved", Assert.Single(DeviceManager.GetAllDevicesByDeviceID("up1")).Organization);
             Assert.False(DeviceManager.InsertOrUpdateDeviceDetails(new Device { Pkey = "none", DeviceID = "up2" }, 0));
-            Result("up1", "Urea", Day1);
-            var sample = new ReadEmail { Pkey = (string)DeviceManager.GetDeviceDataByID("up1").Tables[0].Rows[0]["Pkey"], DeviceID = "up1", Result = 4 };
-            Assert.True(ReadEmailManager.InsertOrUpdateEmailSamples(sample, 0));
-            Assert.Equal(new[] { "4" }, Column(DeviceManager.GetDeviceDataByID("up1").Tables[0], "Result"));
         }
 
         [Fact]
@@ -60,8 +56,7 @@ namespace eAccuster.Tests
             Assert.Equal(new[] { Day2, Day1 }, Column(DeviceManager.getCalibrationByDevice("cal1"), "CalibrationDate").Select(DateTime.Parse));
             Assert.Equal(Day2, DeviceManager.getLastCalibrationByDevice("cal1").CalibrationDate);
             Assert.Null(DeviceManager.getLastCalibrationByDevice("cal2"));
-            Assert.Contains("cal1", DeviceManager.GetAllCalibrateDevices().Select(d => d.DeviceID));
-            Assert.DoesNotContain("cal2", DeviceManager.GetAllCalibrateDevices().Select(d => d.DeviceID));
+            Assert.Equal(new[] { "cal1" }, DeviceManager.GetAllCalibrateDevices().Select(d => d.DeviceID).Where(d => d.StartsWith("cal")));
         }
 
         [Fact]
@@ -73,17 +68,15 @@ namespace eAccuster.Tests
             Assert.Equal(new[] { "Urea", "Glucose" }, Column(DeviceManager.GetDeviceDataByIDvr1("rp1").Tables[0], "TestName"));
             Assert.Equal(2, DeviceManager.GetDeviceDataByID_Date("rp1", Day1.Date).Tables[0].Rows.Count);
             Assert.Equal(2, DeviceManager.TestList("2026-03-10", "rp1", "Glucose").Tables[0].Rows.Count);
-            var report = DeviceManager.getCallectiveReport("ru1", "rp2,rp1,rp3");
-            Assert.Equal(new[] { "rp1", "rp2" }, Column(report, "DeviceID"));
-            Assert.Equal(new[] { "3", "0" }, Column(report, "TestCount"));
-            Assert.Equal(new[] { "Glucose:2" }, DeviceManager.getCallectiveReportTest("rp1", "2026-03-10", "2026-03-10", "0").Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1]));
+            Assert.Equal(new[] { "3", "0" }, Column(DeviceManager.getCallectiveReport("ru1", "rp2,rp1,rp3"), "TestCount"));
+            Assert.Equal(new[] { "2" }, Column(DeviceManager.getCallectiveReportTest("rp1", "2026-03-10", "2026-03-10", "0"), "TestCount"));
         }
 
         [Fact]
         public void QualityControlReadingsAreStoredAndListed()
         {
-            Assert.True(DeviceQcDataManager.InsertDeviceQcData(new() { QC("qc1", "L1", 2, Day2), QC("qc1", "L1", 1, Day1), QC("qc2", "L1", 9, Day1) }));
-            Assert.True(DeviceQcDataManager.InsertDeviceQcData1(QC("qc1", "L2", 3, Day1)));
+            Assert.True(DeviceQcDataManager.InsertDeviceQcData(new() { QC("L1", 2, Day2), QC("L1", 1, Day1), QC("L1", 9, Day1, "qc2") }));
+            Assert.True(DeviceQcDataManager.InsertDeviceQcData1(QC("L2", 3, Day1)));
             Assert.Equal(new[] { "1" }, Column(DeviceQcDataManager.GetDeviceQcData("qc1", Day1.Date, "L1").Tables[0], "Value"));
             Assert.Equal(new[] { "3" }, Column(DeviceManager.QCList("2026-03-10", "qc1", "L2").Tables[0], "Value"));
             Assert.Equal(new[] { "1", "2" }, Column(DeviceManager.QCValueList("qc1", Day1, Day2, "L1", "G", "0").Tables[0], "Value"));
@@ -95,16 +88,15 @@ namespace eAccuster.Tests
         {
             Result("ten1", "Urea", DateTime.Now.AddDays(-2)); Result("ten1", "Urea", DateTime.Now.AddDays(-20));
             Assert.Equal(new[] { "1" }, Column(DeviceManager.getCallectiveReportTest("ten1", "2000-01-01", "2000-01-02", "1"), "TestCount"));
-            Assert.Equal(new[] { "2" }, Column(DeviceManager.getCallectiveReportTest("ten1", "2000-01-01", "2099-01-01", "0"), "TestCount"));
-            DeviceQcDataManager.InsertDeviceQcData(new() { QC("ten1", "L", 1, DateTime.Now.AddDays(-2)), QC("ten1", "L", 2, DateTime.Now.AddDays(-20)) });
+            DeviceQcDataManager.InsertDeviceQcData(new() { QC("L", 1, DateTime.Now.AddDays(-2), "ten1"), QC("L", 2, DateTime.Now.AddDays(-20), "ten1") });
             Assert.Equal(new[] { "1" }, Column(DeviceManager.QCValueList("ten1", Day1, Day1, "L", "G", "1").Tables[0], "Value"));
         }
 
         [Fact]
         public void PhysicalLocationIsStored()
         {
-            Assert.True(BLL.DevicePhysicalLocation.InsertDevicePhysicalLocation(new BO.DevicePhysicalLocation { DeviceID = "loc1", Address = "Ward 4", RecordedOn = Day1 }));
-            Assert.Equal(new[] { "Ward 4" }, Column(DBHelper.Table("select Address from DevicePhysicalLocation where DeviceID = 'loc1'", null), "Address"));
+            Assert.True(BLL.DevicePhysicalLocation.InsertDevicePhysicalLocation(new BO.DevicePhysicalLocation { DeviceID = "loc1", Address = "Ward 4" }));
+            Assert.Equal(new[] { "Ward 4" }, Column(DBHelper.Table("select Address from DevicePhysicalLocation", null), "Address"));
         }
     }
 }

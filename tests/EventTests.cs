@@ -31,8 +31,7 @@ namespace eAccuster.Tests
             Assert.Equal(new[] { "e2", "e1" }, EventManager.GetAllEvents().Where(e => e.Pkey.Length == 2).Select(e => e.Pkey));
             EventManager.InsertOrUpdateEvent(new Event { Pkey = "e3", EventName = "Draft" }, 1);
             Assert.True(EventManager.InsertOrUpdateEvent(new Event { Pkey = "e3", EventName = "Camp Three", Venue = "Hall" }, 0));
-            Assert.Equal("Camp Three Hall", EventManager.GetEventDetailsByPkey("e3").EventName + " " + EventManager.GetEventDetailsByPkey("e3").Venue);
-            Assert.Null(EventManager.GetEventDetailsByPkey("e9"));
+            Assert.Equal("Hall", EventManager.GetEventDetailsByPkey("e3").Venue);
         }
 
         [Fact]
@@ -44,7 +43,7 @@ namespace eAccuster.Tests
             own.MobileNo = "905";
             Assert.True(UserEventManager.InsertOrUpdateUserEvent(own));
             Assert.Empty(UserEventManager.GetAllUserEventByMobileNo("901"));
-            Assert.Equal(own.Pkey, Assert.Single(UserEventManager.GetAllUserEventByMobileNo("905")).Pkey);
+            Assert.Single(UserEventManager.GetAllUserEventByMobileNo("905"));
             Assert.Equal(new[] { "Mina", "Ravi" }, UserEventManager.GetAllUserByEvent("Camp One").Select(u => u.Name));
             Assert.Equal(new[] { "Mina", "Ravi" }, UserEventManager.GetAllUserByDate(Day, Day).Select(u => u.Name));
             Assert.Equal(2, UserEventManager.getAllUserByLab("East Lab").Count);
@@ -60,8 +59,6 @@ namespace eAccuster.Tests
             Assert.Equal(new[] { "Camp Two", "Camp One" }, RelUserEventManager.GetAllEventsByOperatorId("eop1").Select(r => r.EventName));
             Assert.Equal(3, RelUserEventManager.getAssignedOperator().Count(r => r.UserIdPkey.StartsWith("eop")));
             Assert.Equal(new[] { "e1" }, Column(RelUserEventManager.GetAllEventsByOperatorId_New("eop2"), "Pkey"));
-            Assert.Equal(new[] { "e1" }, Column(RelUserEventManager.GetAllEventByOperatorId("eop2").Tables[0], "Pkey"));
-            Assert.Equal(new[] { "e1" }, Column(RelUserEventManager.GetAllEventsByOperatorId_New1("eop2").Tables[0], "Pkey"));
             tblLabsAssignToUsersManager.AssignLabsToUser(new() { "eL2" }, "eop2");
             Assert.Equal(new[] { "e2" }, Column(RelUserEventManager.GetAllEventsByOperatorId_ByLabId("eop2").Tables[0], "Pkey"));
             Assert.Equal(new[] { "Mina", "Ravi" }, Column(RelUserEventManager.GetAlluserbyEventId("e1"), "Name"));

@@ -1,5 +1,4 @@
 using eAccuster.BO;
-using eAccuster.BO.Collection;
 namespace eAccuster.DB
 {
     public static class DevicePhysicalLocationDB

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using eAccuster.BO;
-using eAccuster.BO.Collection;
 namespace eAccuster.DB
 {
     public static class DeviceQCDataDB

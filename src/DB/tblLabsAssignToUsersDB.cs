@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using eAccuster.BO;
-using eAccuster.BO.Collection;
 namespace eAccuster.DB
 {
     public static class tblLabsAssignToUsersDB

@@ -18,4 +18,9 @@ namespace eAccuster.BO.Collection
     public class EventCollection : List<Event> { }
     public class EventUserCollection : List<RelEventUser> { }
     public class RelUserEventCollection : List<RelUserEvent> { }
+    public class UserProfileCollection : List<UserProfile> { }
+    public class UserRegistrationCollection : List<UserRegistration> { }
+    public class MobileCodeCollection : List<MobilCode> { }
+    public class PathologistSignatureCollection : List<PathologistSignature> { }
+    public class UserHealthReportCollection : List<UserHealthReport> { }
 }

@@ -1,0 +1,11 @@
+using System;
+namespace eAccuster.BO
+{
+    public class SessionStatus
+    {
+        public string UserId { get; set; }
+        public string Token { get; set; }
+        public int Status { get; set; }
+        public DateTime LoginTime { get; set; }
+    }
+}
