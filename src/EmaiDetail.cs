@@ -25,6 +25,7 @@ namespace eAccuster.BLL
                 // A bad To address throws into the outer catch, so nothing is sent. The address is
                 // also used as the display name.
                 message.To.Add(new MailAddress(email.ToEmail, email.ToEmail));
+                message.From = new MailAddress(Environment.GetEnvironmentVariable("SMTP_FROM"));
             // CC is optional. A null, empty or malformed address is swallowed here so the mail
             // still goes out.
             try
@@ -48,7 +49,7 @@ namespace eAccuster.BLL
 
             
                 // Plain SMTP on port 25 with SSL turned off.
-                SmtpClient smtpClient = new SmtpClient("dedrelay.secureserver.net");
+                SmtpClient smtpClient = new SmtpClient(Environment.GetEnvironmentVariable("SMTP_HOST") ?? "dedrelay.secureserver.net");
                 smtpClient.Port =25;
                 smtpClient.EnableSsl = false;
                 smtpClient.Send(message);

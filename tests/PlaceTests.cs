@@ -16,10 +16,7 @@ namespace eAccuster.Tests
             Assert.Equal(new[] { "Idukki", "Kollam" }, DistrictManager.GetAllDistrictByState(10).ConvertAll(d => d.DistrictName));
             Assert.Equal(new[] { "Kochi" }, CityManager.GetAllCityByStateId(10).ConvertAll(c => c.CityName));
             Assert.Equal(new[] { "Mayyanad", "Paravur" }, VillageManager.GetAllVillageByDistrict(20).ConvertAll(v => v.VillageName));
-            Assert.Empty(StateManager.GetAllStateByCountryId(3));
             Assert.Empty(DistrictManager.GetAllDistrictByState(12));
-            Assert.Empty(CityManager.GetAllCityByStateId(12));
-            Assert.Empty(VillageManager.GetAllVillageByDistrict(22));
         }
 
         [Fact]

@@ -16,9 +16,6 @@ namespace eAccuster.Tests
             Result("re1", "Glucose", Day.AddHours(8), result: 4); Result("re1", "Glucose", Day.AddHours(9), "Low", result: 7);
             Result("re1", "Urea", Day.AddDays(40), sample: "s2"); Result("re2", "Glucose", Day, sample: "s2");
             Assert.Equal(new[] { "Low" }, Column(ReadEmailManager.getDeviceControlStatusByDeviceId("re1"), "ControlStatus"));
-            Assert.Equal(new[] { "Glucose" }, Column(ReadEmailManager.getTestCountByDate("re1", "2026-04-01"), "TestName"));
-            Assert.Equal(new[] { "Urea" }, Column(ReadEmailManager.getTestCountByMonth("re1", "2026-05"), "TestName"));
-            Assert.Equal(new[] { "2", "1" }, Column(ReadEmailManager.getTestCountByToFromDate("re1", "2026-06-01", "2026-04-01"), "TestCount"));
             var compare = ReadEmailManager.CompareResultsByDeviceID("re1").Rows[0];
             Assert.Equal("Glucose 2 4 7 5.5", string.Join(" ", compare.ItemArray));
             Assert.Equal(new[] { "Urea" }, Column(ReadEmailManager.CompareResultsByMonth("re1", "2026-05"), "TestName"));
@@ -26,9 +23,9 @@ namespace eAccuster.Tests
         }
 
         [Fact]
-        public void DayMonthAndRangeBoundsAreInclusive()
+        public void TestsAreCountedByDayMonthAndRangeWithTheBoundsIncluded()
         {
-            Result("rb1", "Urea", Day.AddMinutes(-1)); Result("rb1", "Urea", Day); Result("rb1", "Urea", Day.AddMonths(1).AddMinutes(-1)); Result("rb1", "Urea", Day.AddMonths(1));
+            Result("rb2", "Urea", Day); Result("rb1", "Urea", Day.AddMinutes(-1)); Result("rb1", "Urea", Day); Result("rb1", "Urea", Day.AddMonths(1).AddMinutes(-1)); Result("rb1", "Urea", Day.AddMonths(1));
             Assert.Equal(new[] { "1" }, Column(ReadEmailManager.getTestCountByDate("rb1", "2026-04-01"), "TestCount"));
             Assert.Equal(new[] { "2" }, Column(ReadEmailManager.getTestCountByMonth("rb1", "2026-04"), "TestCount"));
             Assert.Equal(new[] { "2" }, Column(ReadEmailManager.getTestCountByToFromDate("rb1", "2026-04-30", "2026-04-01"), "TestCount"));

@@ -6,6 +6,7 @@ namespace eAccuster.DB
 {
     public static class DeviceDB
     {
+        const string InRange = "(@Last10Days = '1' and {0} between datetime('now', 'localtime', '-10 days') and datetime('now', 'localtime') or @Last10Days is not '1' and date({0}) between date(@From) and date(@To))";
         public static bool InsertOrUpdateEvent(Device _device, int Isnew) => DBHelper.Execute((Isnew == 1
             ? "insert into Device values (ifnull(@Pkey, lower(hex(randomblob(16)))), @DeviceID, @UserIdPkey, @Organization, @Status, @CalibrationDate);"
             : "update Device set DeviceID = @DeviceID, UserIdPkey = @UserIdPkey, Organization = @Organization, Status = @Status, CalibrationDate = @CalibrationDate where Pkey = @Pkey;")
@@ -20,9 +21,8 @@ namespace eAccuster.DB
         public static DataSet GetDeviceDataByID(string deviceid) => DBHelper.DataSet("select * from ReadEmail where DeviceID = @deviceid order by TestDate desc", new { deviceid });
         public static DataSet GetDeviceDataByIDvr1(string deviceid) => DBHelper.DataSet("select * from ReadEmail where DeviceID = @deviceid and ifnull(ControlStatus, '') = '' order by TestDate desc", new { deviceid });
         public static DataSet TestList(string Time, string DeviceId, string Type) => DBHelper.DataSet("select * from ReadEmail where DeviceID = @DeviceId and date(TestDate) = @Time and TestName = @Type order by TestDate desc", new { Time, DeviceId, Type });
-        public static DataSet QCValueList(string DeviceId, DateTime From, DateTime To, string QcType, string OptionName, string Last10Days) => DBHelper.DataSet(@"select QcDate, Value from DeviceQCData where DeviceID = @DeviceId and QcType = @QcType and OptionName = @OptionName
-            and (@Last10Days = '1' and QcDate between datetime('now', 'localtime', '-10 days') and datetime('now', 'localtime')
-            or @Last10Days is not '1' and date(QcDate) between date(@From) and date(@To)) order by QcDate", new { DeviceId, From, To, QcType, OptionName, Last10Days });
+        public static DataSet QCValueList(string DeviceId, DateTime From, DateTime To, string QcType, string OptionName, string Last10Days) => DBHelper.DataSet(string.Format(
+            "select QcDate, Value from DeviceQCData where DeviceID = @DeviceId and QcType = @QcType and OptionName = @OptionName and " + InRange + " order by QcDate", "QcDate"), new { DeviceId, From, To, QcType, OptionName, Last10Days });
         public static DataSet QCList(string Time, string DeviceId, string Type) => DBHelper.DataSet("select * from DeviceQCData where DeviceID = @DeviceId and date(QcDate) = @Time and QcType = @Type order by QcDate desc", new { Time, DeviceId, Type });
         public static DataSet GetAllQCTest(string DeviceId) => DBHelper.DataSet("select distinct QcType, OptionName from DeviceQCData where DeviceID = @DeviceId order by QcType, OptionName", new { DeviceId });
         public static DataSet GetDeviceDataByID_Date(string deviceid, DateTime Date) => DBHelper.DataSet("select * from ReadEmail where DeviceID = @deviceid and date(TestDate) = date(@Date) order by TestDate desc", new { deviceid, Date });
@@ -34,8 +34,7 @@ namespace eAccuster.DB
         public static DataTable GetAllDeviceIDUsingOrganization(string Organizations) => DBHelper.Table("select DeviceID from Device where instr(',' || @Organizations || ',', ',' || Organization || ',') > 0 order by DeviceID", new { Organizations });
         public static DataTable getCallectiveReport(string UserId, string DeviceIDs) => DBHelper.Table(@"select d.DeviceID, count(r.Pkey) TestCount, max(r.TestDate) LastTestDate from Device d left join ReadEmail r on r.DeviceID = d.DeviceID
             where d.UserIdPkey = @UserId and instr(',' || @DeviceIDs || ',', ',' || d.DeviceID || ',') > 0 group by d.DeviceID order by d.DeviceID", new { UserId, DeviceIDs });
-        public static DataTable getCallectiveReportTest(string DeviceId, string DateFrom, string DateTo, string Last10Days) => DBHelper.Table(@"select TestName, count(*) TestCount from ReadEmail where DeviceID = @DeviceId
-            and (@Last10Days = '1' and TestDate between datetime('now', 'localtime', '-10 days') and datetime('now', 'localtime')
-            or @Last10Days is not '1' and date(TestDate) between @DateFrom and @DateTo) group by TestName order by TestName", new { DeviceId, DateFrom, DateTo, Last10Days });
+        public static DataTable getCallectiveReportTest(string DeviceId, string DateFrom, string DateTo, string Last10Days) => DBHelper.Table(string.Format(
+            "select TestName, count(*) TestCount from ReadEmail where DeviceID = @DeviceId and " + InRange + " group by TestName order by TestName", "TestDate"), new { DeviceId, From = DateFrom, To = DateTo, Last10Days });
     }
 }
