@@ -55,7 +55,7 @@ namespace eAccuster.Tests
             Assert.True(RelDeviceLabManager.InsertOrUpdateRelDeviceLab(new RelDeviceLabCollection { Link("ld2", "lB") }));
             Assert.Equal(new[] { "ld1" }, RelDeviceLabManager.GetDeviceListByLabID("lA").Select(r => r.DeviceID));
             Assert.Equal("Beta Lab", RelDeviceLabManager.GetAllAssignedDevices().Single(r => r.DeviceID == "ld2").LabName);
-            Assert.Equal(new[] { "Alpha Lab", "Beta Lab" }, RelDeviceLabManager.GetLabsByUserID("owner").Select(r => r.LabName));
+            Assert.Equal(new[] { "Beta Lab" }, RelDeviceLabManager.GetLabsByUserID("other").Select(r => r.LabName));
             tblLabsAssignToUsersManager.AssignLabsToUser(new() { "lA" }, "devOp");
             Assert.Equal(new[] { "ld1" }, RelDeviceLabManager.GetDeviceListByOperatorID("devOp").Select(r => r.DeviceID));
             Assert.True(RelDeviceLabManager.DeleteRelDeviceLab("lB"));
