@@ -18,7 +18,7 @@ namespace eAccuster.BLL
         public static bool SendMail(EmailService email)
         {
             bool flag = false;
-            MailMessage message = new MailMessage();
+            using MailMessage message = new MailMessage();
 
             try
             {
@@ -49,7 +49,7 @@ namespace eAccuster.BLL
 
             
                 // Plain SMTP on port 25 with SSL turned off.
-                SmtpClient smtpClient = new SmtpClient(Environment.GetEnvironmentVariable("SMTP_HOST") ?? "dedrelay.secureserver.net");
+                using SmtpClient smtpClient = new SmtpClient(Environment.GetEnvironmentVariable("SMTP_HOST") ?? "dedrelay.secureserver.net");
                 smtpClient.Port =25;
                 smtpClient.EnableSsl = false;
                 smtpClient.Send(message);
