@@ -17,20 +17,17 @@ namespace eAccuster.BLL
         /// </summary>
         public static bool InsertOrUpdateDeviceDetails(Device _device,int Isnew)
         {
-            bool flag = DeviceDB.InsertOrUpdateEvent(_device,Isnew);
-            return flag;
+            return DeviceDB.InsertOrUpdateEvent(_device,Isnew);
         }
 
         public static DeviceCollection GetAllDevices()
         {
-            DeviceCollection col = DeviceDB.GetAllDevices();
-            return col;
+            return DeviceDB.GetAllDevices();
         }
 
         public static DeviceCollection GetAllDevicesByDeviceID(string DeviceID)
         {
-            DeviceCollection col = DeviceDB.GetAllDevicesByDeviceID(DeviceID);
-            return col;
+            return DeviceDB.GetAllDevicesByDeviceID(DeviceID);
         }
 
         /// <summary>
@@ -39,8 +36,7 @@ namespace eAccuster.BLL
         /// </summary>
         public static DeviceCollection GetGetAllDeviceDetailsByUserID(string UsreIdPkey,string DeviceID)
         {
-            DeviceCollection col = DeviceDB.GetGetAllDeviceDetailsByUserID(UsreIdPkey, DeviceID);
-            return col;
+            return DeviceDB.GetGetAllDeviceDetailsByUserID(UsreIdPkey, DeviceID);
         }
 
         /// <summary>

@@ -14,8 +14,7 @@ namespace eAccuster.BLL
         /// </summary>
         public static bool InsertDevicePhysicalLocation(eAccuster.BO.DevicePhysicalLocation _Device)
         {
-            bool flag = DevicePhysicalLocationDB.InsertDevicePhysicalLocation(_Device);
-            return flag;
+            return DevicePhysicalLocationDB.InsertDevicePhysicalLocation(_Device);
         }
     }
 }

@@ -19,16 +19,14 @@ namespace eAccuster.BLL
         /// </summary>
         public static bool InsertDeviceQcData(List<DeviceQCData> _Devices)
         {
-            bool flag = DeviceQCDataDB.InsertDeviceQcData(_Devices);
-            return flag;
+            return DeviceQCDataDB.InsertDeviceQcData(_Devices);
         }
         /// <summary>
         /// Single-record variant of the batch insert, taking one reading instead of a list.
         /// </summary>
         public static bool InsertDeviceQcData1(DeviceQCData _Device)
         {
-            bool flag = DeviceQCDataDB.InsertDeviceQcData1(_Device);
-            return flag;
+            return DeviceQCDataDB.InsertDeviceQcData1(_Device);
         }
         /// <summary>
         /// Reads QC data for one device on a date, narrowed by QC type.

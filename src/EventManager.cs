@@ -10,8 +10,7 @@ namespace eAccuster.BLL
     {
         public static EventCollection GetAllEvents()
         {
-            EventCollection col = EventDB.GetAllEvents();
-            return col;
+            return EventDB.GetAllEvents();
         }
 
         /// <summary>
@@ -19,8 +18,7 @@ namespace eAccuster.BLL
         /// </summary>
         public static bool InsertOrUpdateEvent(Event _event,int Isnew)
         {
-            bool flag = EventDB.InsertOrUpdateEvent(_event,Isnew);
-            return flag;
+            return EventDB.InsertOrUpdateEvent(_event,Isnew);
         }
         /// <summary>
         /// Looks up one event by its key string.

@@ -14,8 +14,7 @@ namespace eAccuster.BLL
         /// </summary>
         public static HSMaterDataCollection GetAllHealthMasterData()
         {
-            HSMaterDataCollection col = HSMaterDataDB.GetAllHealthMasterData();
-            return col;
+            return HSMaterDataDB.GetAllHealthMasterData();
         }
     }
 }

@@ -10,8 +10,7 @@ namespace eAccuster.BLL
     {
        public static LabCollection GetAllLabs()
         {
-            LabCollection col = LabDB.GetAllLabs();
-            return col;
+            return LabDB.GetAllLabs();
         }
 
        /// <summary>

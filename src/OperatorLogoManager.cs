@@ -11,8 +11,7 @@ namespace eAccuster.BLL
     {
         public static bool InsertOperatorLogo(OperatorLogo _logo)
         {
-            bool flag = OperatorLogoDB.InsertOperatorLogo(_logo);
-            return flag;
+            return OperatorLogoDB.InsertOperatorLogo(_logo);
         }
 
         /// <summary>

@@ -19,8 +19,7 @@ namespace eAccuster.BLL
 
         public static DataTable getDeviceControlStatusByDeviceId(string deviceid)
         {
-            DataTable dt= ReadEmailDB.getDeviceControlStatusByDeviceId(deviceid);
-            return dt;
+            return ReadEmailDB.getDeviceControlStatusByDeviceId(deviceid);
         }
 
         /// <summary>
@@ -29,8 +28,7 @@ namespace eAccuster.BLL
         /// </summary>
         public static bool insertOrUpdateEmailAdd(string email, string password)
         {
-            bool dw = ReadEmailDB.insertOrUpdateEmailAdd(email, password);
-            return dw;
+            return ReadEmailDB.insertOrUpdateEmailAdd(email, password);
         }
 
         public static DataTable getEmailAddress()
@@ -89,8 +87,7 @@ namespace eAccuster.BLL
         /// </summary>
         public static DataTable getDeviceTestDetailsAfterTopup(string deviceid)
         {
-            DataTable dt = ReadEmailDB.getDeviceTestDetailsAfterTopup(deviceid);
-            return dt;
+            return ReadEmailDB.getDeviceTestDetailsAfterTopup(deviceid);
         }
 
 

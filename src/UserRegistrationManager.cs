@@ -15,8 +15,7 @@ namespace eAccuster.BLL
         /// </summary>
         public static UserRegistrationCollection GetUserInfoByMobileNo(string mobno)
         {
-            UserRegistrationCollection col = UserRegistrationDB.GetUserInfoByMobileNo(mobno);
-            return col;
+            return UserRegistrationDB.GetUserInfoByMobileNo(mobno);
         }
 
         /// <summary>

@@ -14,8 +14,7 @@ namespace eAccuster.BLL
         /// </summary>
         public static bool AssignLabsToUser(List<string> LabIDs, string UserIdPkey)
         {
-            bool flag = tblLabsAssignToUsersDB.AssignLabsToUser(LabIDs, UserIdPkey);
-            return flag;
+            return tblLabsAssignToUsersDB.AssignLabsToUser(LabIDs, UserIdPkey);
         }
     }
 }
