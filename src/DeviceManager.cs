@@ -34,9 +34,9 @@ namespace eAccuster.BLL
         /// Looks up device details for a user key and a device id together. Both values go to the
         /// data layer as given.
         /// </summary>
-        public static DeviceCollection GetGetAllDeviceDetailsByUserID(string UsreIdPkey,string DeviceID)
+        public static DeviceCollection GetGetAllDeviceDetailsByUserID(string UserIdPkey,string DeviceID)
         {
-            return DeviceDB.GetGetAllDeviceDetailsByUserID(UsreIdPkey, DeviceID);
+            return DeviceDB.GetGetAllDeviceDetailsByUserID(UserIdPkey, DeviceID);
         }
 
         /// <summary>

@@ -25,26 +25,26 @@ namespace eAccuster.BLL
         /// <summary>
         /// This overload returns a DataSet.
         /// </summary>
-        public static DataSet GetAllEventByOperatorId(string OperationId)
+        public static DataSet GetAllEventByOperatorId(string OperatorId)
         {
-            return RelUserEventDB.GetAllEventByOperatorId(OperationId);
+            return RelUserEventDB.GetAllEventByOperatorId(OperatorId);
         }
 
         /// <summary>
         /// Same lookup as GetAllEventByOperatorId but returns a typed collection. The DB method
         /// name is spelled GetAllEvenstByOperatorId.
         /// </summary>
-        public static RelUserEventCollection GetAllEventsByOperatorId(string OperationId)
+        public static RelUserEventCollection GetAllEventsByOperatorId(string OperatorId)
         {
-            return RelUserEventDB.GetAllEvenstByOperatorId(OperationId);
+            return RelUserEventDB.GetAllEvenstByOperatorId(OperatorId);
         }
 
         /// <summary>
         /// DataTable variant of the operator event lookup.
         /// </summary>
-        public static DataTable GetAllEventsByOperatorId_New(string OperationId)
+        public static DataTable GetAllEventsByOperatorId_New(string OperatorId)
         {
-            return RelUserEventDB.GetAllEventsByOperatorId_New(OperationId);
+            return RelUserEventDB.GetAllEventsByOperatorId_New(OperatorId);
         }
 
         /// <summary>
@@ -70,18 +70,18 @@ namespace eAccuster.BLL
         /// <summary>
         /// DataSet variant, separate from GetAllEventsByOperatorId_New.
         /// </summary>
-        public static DataSet GetAllEventsByOperatorId_New1(string OperationId)
+        public static DataSet GetAllEventsByOperatorId_New1(string OperatorId)
         {
-            return RelUserEventDB.GetAllEventsByOperatorId_New1(OperationId);
+            return RelUserEventDB.GetAllEventsByOperatorId_New1(OperatorId);
         }
 
 
         /// <summary>
-        /// The parameter is named OperationId but is passed on as a user id.
+        /// The operator id is matched as the user id of each link.
         /// </summary>
-        public static RelUserEventCollection getAllLabByUserId(string OperationId)
+        public static RelUserEventCollection getAllLabByUserId(string OperatorId)
         {
-            return RelUserEventDB.getAllLabByUserId(OperationId);
+            return RelUserEventDB.getAllLabByUserId(OperatorId);
         }
 
         /// <summary>

@@ -9,12 +9,9 @@ namespace eAccuster.BLL
     /// </summary>
     public class UserEventManager
     {
-        /// <summary>
-        /// key is forwarded as a mobile number.
-        /// </summary>
-        public static EventUserCollection GetAllUserEventByMobileNo(string key)
+        public static EventUserCollection GetAllUserEventByMobileNo(string MobileNo)
         {
-            return EventUserDB.GetAllUserEventByMobileNo(key);
+            return EventUserDB.GetAllUserEventByMobileNo(MobileNo);
         }
 
         /// <summary>

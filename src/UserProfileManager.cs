@@ -18,12 +18,11 @@ namespace eAccuster.BLL
         }
 
         /// <summary>
-        /// Deletes a registered user by key string; the parameter name says profile but a key is
-        /// passed.
+        /// Deletes a registered user by key string.
         /// </summary>
-        public static bool DeleteRegisterUser(string _userp) 
+        public static bool DeleteRegisterUser(string UserPkey) 
         {
-            return UserProfileDB.DeleteRegisterUser(_userp);
+            return UserProfileDB.DeleteRegisterUser(UserPkey);
         }
 
         public static UserProfile GetUserInfoByUserId(string _user)

@@ -77,9 +77,9 @@ namespace eAccuster.BLL
         /// <summary>
         /// Looks up a code record by mobile number.
         /// </summary>
-        public static MobilCode GetAllMobileCodeByMobileNo(string _mobilecode)
+        public static MobilCode GetAllMobileCodeByMobileNo(string MobileNo)
         {
-            return UserRegistrationDB.GetAllMobileCodeByMobileNo(_mobilecode);
+            return UserRegistrationDB.GetAllMobileCodeByMobileNo(MobileNo);
         }
 
         /// <summary>
