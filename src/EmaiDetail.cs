@@ -32,7 +32,7 @@ namespace eAccuster.BLL
             {
                 message.CC.Add(new MailAddress(email.CCEmail, email.CCEmail));
             }
-            catch (Exception ex) { }
+            catch (Exception) { }
             // BCC is optional and is skipped on failure, the same way as CC.
             try
             {
@@ -56,7 +56,7 @@ namespace eAccuster.BLL
                 smtpClient.UseDefaultCredentials = true;
                 flag = true;
     }
-    catch (Exception ex) { flag = false;
+    catch (Exception) { flag = false;
     }
 
             return flag;
